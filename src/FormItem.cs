@@ -301,7 +301,7 @@ namespace System.Windows.Forms.Calendar
                 // so it appears only once.
                 if (cb_domicile.Checked)
                 {
-                    noteRDV = DOMICILE_STR + Environment.NewLine + _noteRDV.Replace(DOMICILE_STR, "");
+                    noteRDV = DOMICILE_STR + Environment.NewLine + tx_noteRDV.Text.Replace(DOMICILE_STR, "");
                 }
                 else
                 {
@@ -311,7 +311,6 @@ namespace System.Windows.Forms.Calendar
                 if (noteRDV.Trim() != "")
                 {
                     noteColor = Color.Red;
-                    noteRDV = tx_noteRDV.Text;
                 }
 
                 MySqlConnection connection = new MySqlConnection(MySQLConnectionStr);

@@ -103,9 +103,9 @@ namespace Program.Tests
         }
 
         /// <summary>Opens the form on a known client's number, confirmed as leaving the box does.</summary>
-        public static FormItem OpenClient(string tel)
+        public static FormItem OpenClient(string tel, long idItem = 0)
         {
-            FormItem form = Open(tel);
+            FormItem form = Open(tel, idItem);
             Call(form, "loadParam");
             Click(form, "tx_tel_Leave");
             return form;
