@@ -9,5 +9,5 @@ mariadb -e "DROP DATABASE IF EXISTS salon_test; CREATE DATABASE salon_test CHARA
   GRANT ALL ON salon_test.* TO 'salon'@'localhost'; GRANT ALL ON salon_test.* TO 'salon'@'127.0.0.1';"
 mariadb salon_test < db/schema.sql
 dotnet build tests/Program.Tests -c Release -v q -nologo
-LANG=fr_CA.UTF-8 xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
+LANG=fr_CA.UTF-8 xvfb-run -a mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
   tests/Program.Tests/bin/Release/net48/Program.Tests.dll -parallel none "$@"
