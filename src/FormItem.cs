@@ -340,7 +340,7 @@ namespace System.Windows.Forms.Calendar
                     cmd.Parameters.AddWithValue("@confirmationRappel", 0);
                     cmd.Parameters.AddWithValue("@codeConfirmation", 0); 
                     cmd.Parameters.AddWithValue("@codeAnnulation", 0);
-                    cmd.Parameters.AddWithValue("@proprioPresent", 0);
+                    cmd.Parameters.AddWithValue("@proprioPresent", cb_proprioPresent.Checked);
                     cmd.Parameters.AddWithValue("@prixFinal", tx_vraiTarif.Text.Replace(",", "."));
                     cmd.Parameters.AddWithValue("@prixAvTx", _prixAvTx.ToString().Replace(",", "."));
                     cmd.Parameters.AddWithValue("@tauxTVQ", _tauxTVQ.ToString().Replace(",", "."));
@@ -373,8 +373,6 @@ namespace System.Windows.Forms.Calendar
                     cmd.Parameters.AddWithValue("@idStatut", idStatut); 
                     cmd.Parameters.AddWithValue("@modifiePar", "win");
                     cmd.Parameters.AddWithValue("@dateChangementStatut", dtManual);
-                    // The checkbox value is passed as a boolean here, while an insert always
-                    // writes 0.
                     cmd.Parameters.AddWithValue("@proprioPresent", cb_proprioPresent.Checked);
                     cmd.Parameters.AddWithValue("@prixFinal", tx_vraiTarif.Text.Replace(",", "."));
                     cmd.Parameters.AddWithValue("@prixAvTx", _prixAvTx.ToString().Replace(",", "."));
@@ -396,7 +394,7 @@ namespace System.Windows.Forms.Calendar
                 // These public values are read by the caller once the dialog returns OK.
                 itemDtDeb = dt_debut.Value ;
                 itemDtFin = dt_fin.Value;
-                itemIdItem = long.Parse(cmd.LastInsertedId.ToString());
+                if (itemIdItem == 0) { itemIdItem = long.Parse(cmd.LastInsertedId.ToString()); }
                 itemTypeCase  = typeCase  ; 
                 itemIdStatut  = idStatut; 
                 
@@ -497,7 +495,7 @@ namespace System.Windows.Forms.Calendar
                 // prints dates.
                 strReturn[6] = dt.Rows[0].ItemArray[6].ToString().Substring(0,10); //DateJour
                 strReturn[7] = floatToTime(dt.Rows[0].ItemArray[7].ToString()); //HreDebut
-                strReturn[7] = floatToTime(dt.Rows[0].ItemArray[9].ToString()); //HreFin
+                strReturn[12] = floatToTime(dt.Rows[0].ItemArray[9].ToString()); //HreFin
                 strReturn[8] = dt.Rows[0].ItemArray[10].ToString(); //prixFinal
                 strReturn[9] = dt.Rows[0].ItemArray[11].ToString(); //prixAvTx
                 strReturn[10] = dt.Rows[0].ItemArray[12].ToString(); //tauxTVQ

@@ -117,15 +117,16 @@ namespace Program.Tests
             using (FormItem form = OpenClient("5145550101"))
             {
                 Get<ComboBox>(form, "list_toiletteur").SelectedIndex = 1;
+                Get<CheckBox>(form, "cb_proprioPresent").Checked = true;
                 Assert.Empty(Save(form));
 
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 long id = form.itemIdItem;
                 Assert.Equal("1", Scalar("SELECT COUNT(*) FROM CaseHoraire"));
-                Assert.Equal(string.Join("|", idClient, 2, idRex, 1, "2026-12-14", "9,5000", "11,5000", "50,00", "57,49", "0,05000", "0,09975", 1),
-                    Scalar("SELECT CONCAT_WS('|', idClient, idToiletteur, idAnimal, idSoins, dateJour, hreDebut, hreFin, prixFinal, prixAvTx, tauxTPS, tauxTVQ, idStatut) " +
+                Assert.Equal(string.Join("|", idClient, 2, idRex, 1, "2026-12-14", "9,5000", "11,5000", "50,00", "57,49", "0,05000", "0,09975", 1, 1),
+                    Scalar("SELECT CONCAT_WS('|', idClient, idToiletteur, idAnimal, idSoins, dateJour, hreDebut, hreFin, prixFinal, prixAvTx, tauxTPS, tauxTVQ, idStatut, proprioPresent) " +
                            "FROM CaseHoraire WHERE idCaseHoraire = @p0", id).Replace('.', ','));
-                Assert.Equal(string.Join(Environment.NewLine, "09:30-11:30", "C514.555.0101", "50.00$  (57.49)", "Rex Côté [BAIN]", "Caniche D2", "Mord"), form.itemText);
+                Assert.Equal(string.Join(Environment.NewLine, "09:30-11:30", "C514.555.0101", "50.00$  (57.49)", "Rex Côté [Prop.ass] [BAIN]", "Caniche D2", "Mord"), form.itemText);
             }
         }
 
@@ -152,6 +153,7 @@ namespace Program.Tests
             using (FormItem form = OpenClient("5145550101", id))
             {
                 Assert.Empty(Save(form));
+                Assert.Equal(id, form.itemIdItem);
             }
             Assert.Equal("2", Row("idStatut", id));
 
@@ -175,6 +177,7 @@ namespace Program.Tests
                 string[] info = form.getInfoFromIdCaseHoraire(id);
                 Assert.Equal(new[] { "5145550101", idRex.ToString(), "3", "1" }, info.Take(4));
                 Assert.Equal(new[] { "50,00", "57,49", "0,09975", "0,05000" }, info.Skip(8).Take(4));
+                Assert.Equal(new[] { "9h30", "11h30" }, new[] { info[7], info[12] });
 
                 Call(form, "setNoteRDV");
                 Assert.Equal("Sonner", Get<TextBox>(form, "tx_noteRDV").Text);
