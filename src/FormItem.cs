@@ -395,6 +395,7 @@ namespace System.Windows.Forms.Calendar
                 itemDtDeb = dt_debut.Value ;
                 itemDtFin = dt_fin.Value;
                 if (itemIdItem == 0) { itemIdItem = long.Parse(cmd.LastInsertedId.ToString()); }
+                connection.Close();
                 itemTypeCase  = typeCase  ; 
                 itemIdStatut  = idStatut; 
                 
@@ -933,6 +934,7 @@ namespace System.Windows.Forms.Calendar
             
             cmd.CommandTimeout = 120;
             cmd.ExecuteNonQuery();
+            connection.Close();
 
             if (!isUpdate)
             { 
@@ -1000,6 +1002,7 @@ namespace System.Windows.Forms.Calendar
             int countCallerID = dt.Rows.Count;
             if (countCallerID > 0)
             {
+               retourSaveClient = false;
                DialogResult resultMessageCallerID =  MessageBox.Show(Environment.NewLine +Environment.NewLine+ "Le client "+dt.Rows[0].ItemArray[3].ToString().ToUpper()+" "+dt.Rows[0].ItemArray[4].ToString().ToUpper()+" a déjà les numéros suivants :" + Environment.NewLine + 
                     "Tél maison : " + dt.Rows[0].ItemArray[1].ToString() + Environment.NewLine  + 
                     "Tél cell        : " + dt.Rows[0].ItemArray[2].ToString() + "."+Environment.NewLine+Environment.NewLine+
@@ -1011,7 +1014,7 @@ namespace System.Windows.Forms.Calendar
                    tx_idClient.Text = dt.Rows[0].ItemArray[0].ToString();
                    //recharge les données du client dans les zones !
                    string tempInt = tx_telMaison.Text;
-                    if(tempInt==tx_tel.Text){  tx_tel.Text = tx_cell.Text;  }else{  tx_tel.Text = tx_telMaison.Text;    }
+                    if(tempInt==tx_tel.Text || tempInt.Trim()==""){  tx_tel.Text = tx_cell.Text;  }else{  tx_tel.Text = tx_telMaison.Text;    }
                     // Reloads the fields and the invalid label through the normal phone lookup.
                     int tempInt2 = fillClientByTel(tx_tel.Text);
                        if(tempInt2==-1){ lbl_invalide.Visible=true; }else{ lbl_invalide.Visible=false; }
@@ -1503,6 +1506,7 @@ namespace System.Windows.Forms.Calendar
 
             cmd.CommandTimeout = 120;
             cmd.ExecuteNonQuery();
+            connection.Close();
 
             return cmd.LastInsertedId.ToString();
         }
@@ -1645,7 +1649,7 @@ namespace System.Windows.Forms.Calendar
         /// <summary>
         /// A negative TPS rate marks rates as signed for a tax-included price, and the price is
         /// divided by 1 plus both rates made positive. With -0.05 and -0.09975, 114.98 / 1.14975
-        /// rounds to 100.00.
+        /// rounds to 100.00. Otherwise the price is already before tax.
         /// </summary>
         private void calculateAvTx()
         {
@@ -1658,7 +1662,7 @@ namespace System.Windows.Forms.Calendar
             }
             else
             {
-                _prixAvTx = (float)Math.Round((price + (price * _tauxTVQ) + (price * _tauxTPS)), 2);
+                _prixAvTx = (float)Math.Round(price, 2);
             }
 
             lbl_prixAvTx.Text = "(" + getValidFloatFormat(_prixAvTx.ToString(), true) + " av tx)";

@@ -89,7 +89,7 @@ namespace Program.Tests
                 prix.Text = "50";
                 Key(form, "tx_vraiTarif_KeyDown", Keys.Return);
                 Assert.Equal("50.00", prix.Text);
-                Assert.Equal("(57.49 av tx)", Get<Label>(form, "lbl_prixAvTx").Text);
+                Assert.Equal("(50.00 av tx)", Get<Label>(form, "lbl_prixAvTx").Text);
 
                 Exec("UPDATE ParamApp SET p17 = -0.05, p18 = -0.09975");
                 Call(form, "loadParam");
@@ -123,10 +123,10 @@ namespace Program.Tests
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 long id = form.itemIdItem;
                 Assert.Equal("1", Scalar("SELECT COUNT(*) FROM CaseHoraire"));
-                Assert.Equal(string.Join("|", idClient, 2, idRex, 1, "2026-12-14", "9,5000", "11,5000", "50,00", "57,49", "0,05000", "0,09975", 1, 1),
+                Assert.Equal(string.Join("|", idClient, 2, idRex, 1, "2026-12-14", "9,5000", "11,5000", "50,00", "50,00", "0,05000", "0,09975", 1, 1),
                     Scalar("SELECT CONCAT_WS('|', idClient, idToiletteur, idAnimal, idSoins, dateJour, hreDebut, hreFin, prixFinal, prixAvTx, tauxTPS, tauxTVQ, idStatut, proprioPresent) " +
                            "FROM CaseHoraire WHERE idCaseHoraire = @p0", id).Replace('.', ','));
-                Assert.Equal(string.Join(Environment.NewLine, "09:30-11:30", "C514.555.0101", "50.00$  (57.49)", "Rex Côté [Prop.ass] [BAIN]", "Caniche D2", "Mord"), form.itemText);
+                Assert.Equal(string.Join(Environment.NewLine, "09:30-11:30", "C514.555.0101", "50.00$  (50.00)", "Rex Côté [Prop.ass] [BAIN]", "Caniche D2", "Mord"), form.itemText);
             }
         }
 
@@ -141,6 +141,16 @@ namespace Program.Tests
                 Get<DateTimePicker>(form, "dt_debut").Value = Debut.AddHours(3);
                 messages = Modals(() => { Get<ComboBox>(form, "list_animal").SelectedIndex = 0; Get<TextBox>(form, "tx_dureeTotal").Text = "0"; Click(form, "btn_save_Click"); });
                 Assert.Contains("Incohérence d'heures", Assert.Single(messages));
+            }
+
+            // The client was edited to another client's number: nothing is saved.
+            AddClient("Marc", "Gagnon", "4505550199");
+            using (FormItem form = OpenClient("5145550101"))
+            {
+                Click(form, "btn_edit_Click");
+                Get<TextBox>(form, "tx_telMaison").Text = "4505550199";
+                var messages = Modals(() => { Get<ComboBox>(form, "list_animal").SelectedIndex = 0; Click(form, "btn_save_Click"); }, DialogResult.No);
+                Assert.Contains("a déjà les numéros suivants", Assert.Single(messages));
             }
             Assert.Equal("0", Scalar("SELECT COUNT(*) FROM CaseHoraire"));
         }

@@ -79,7 +79,7 @@ namespace Program.Tests
         [Fact]
         public void NewClientRefusesEmptyNameAndTakenNumber()
         {
-            AddClient("Julie", "Côté", "5145550101", "4505550102");
+            long idJulie = AddClient("Julie", "Côté", "5145550101", "4505550102");
             using (FormItem form = OpenClient("5145550111"))
             {
                 Get<TextBox>(form, "tx_prenom").Text = "Paul";
@@ -91,6 +91,13 @@ namespace Program.Tests
                 Get<TextBox>(form, "tx_telMaison").Text = "4505550102";
                 messages = Modals(() => Click(form, "btn_saveClient_Click"), DialogResult.No);
                 Assert.Contains("Le client JULIE CÔTÉ a déjà les numéros suivants", Assert.Single(messages));
+
+                // Opening the other client when only the cell number was typed.
+                Get<TextBox>(form, "tx_telMaison").Text = "";
+                Get<TextBox>(form, "tx_cell").Text = "5145550101";
+                Modals(() => Click(form, "btn_saveClient_Click"), DialogResult.Yes);
+                Assert.Equal(idJulie.ToString(), Get<TextBox>(form, "tx_idClient").Text);
+                Assert.Equal("Côté", Get<TextBox>(form, "tx_nom").Text);
             }
             Assert.Equal("1", Scalar("SELECT COUNT(*) FROM Client"));
         }
