@@ -287,7 +287,7 @@ namespace System.Windows.Forms.Calendar
 
             if (saveClientOK && saveAnimalOK && saveItemOK)
             {
-                string dtManual = DateTime.Now.ToString();
+                string dtManual = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 int typeCase = 1;
                 int idStatut = 1;
                 // Times are stored as decimal hours, so 09:30 is stored as 9.5.
@@ -578,12 +578,13 @@ namespace System.Windows.Forms.Calendar
                 list_animal.SelectedIndex = index;
 
                 count = _list_idSoins.Count;
+                index = -1;
                 for (i = 0; i < count; i++)
                 {
                     if (idSoins == _list_idSoins[i])
                     { index = i; }
                 }
-                // If the care is not found, the animal's index found above is reused.
+                // If the care is not found, no care is selected.
                 list_soins.SelectedIndex = index;
 
                 list_animal.Enabled = false;
@@ -1276,7 +1277,7 @@ namespace System.Windows.Forms.Calendar
                 " (SELECT codeDisplay, MAX(toiletteurs)   "+
                 " FROM Soins INNER JOIN Race ON Race.idEspece = Soins.idEspece "+
                 " WHERE Race.idRace = @idRace " + 
-                " AND (toiletteurs = '' OR toiletteurs LIKE CONCAT('%', @codeToiletteur, '%')) AND (Race.soins LIKE CONCAT('%[', codeSoins, ']%')  OR codeSoins LIKE '%*' OR allRaces=1)   "+
+                " AND (toiletteurs = '' OR toiletteurs LIKE CONCAT('%[', @codeToiletteur, ']%')) AND (Race.soins LIKE CONCAT('%[', codeSoins, ']%')  OR codeSoins LIKE '%*' OR allRaces=1)   "+
                 " GROUP BY codeDisplay ) ";
 
 
