@@ -212,11 +212,11 @@ namespace System.Windows.Forms.Calendar
         /// </summary>
         public float getFloatFromStr(string strFloat)
         {
-            float strReturn = 0;
+            float floatReturn = 0;
             bool error = false;
             try
             {
-                strReturn = float.Parse(strFloat.Replace(",", "."));
+                floatReturn = float.Parse(strFloat.Replace(",", "."));
             }
             catch 
             {
@@ -227,7 +227,7 @@ namespace System.Windows.Forms.Calendar
             {
                 try
                 {
-                    strReturn = float.Parse(strFloat.Replace(".", ","));
+                    floatReturn = float.Parse(strFloat.Replace(".", ","));
                 }
                 catch
                 {
@@ -235,7 +235,7 @@ namespace System.Windows.Forms.Calendar
                 }
 
             }
-            return strReturn;
+            return floatReturn;
         }
 
         /// <summary>
@@ -413,10 +413,10 @@ namespace System.Windows.Forms.Calendar
                 string nomAnimal     = list_animal.Text.ToString().Substring(0, list_animal.Text.ToString().IndexOf(" ("));
                 string codeSoins     = _list_codeSoins[list_soins.SelectedIndex].ToString();
                 string especeAnimal     = _list_especeAnimal[list_animal.SelectedIndex].ToString();
-                string tailleAnimal  = noteRDV;
-                if (tailleAnimal.Trim() != "")
+                string noteRDVText  = noteRDV;
+                if (noteRDVText.Trim() != "")
                 {
-                    tailleAnimal = Environment.NewLine + Environment.NewLine + "*Note: " + tailleAnimal;
+                    noteRDVText = Environment.NewLine + Environment.NewLine + "*Note: " + noteRDVText;
                 }
             
                 string raceClientText  = "";
@@ -431,12 +431,12 @@ namespace System.Windows.Forms.Calendar
                 // one exists.
                 string tel = (tx_cell.Text + tx_telMaison.Text).Substring(0,10);
                 string telCell = tx_cell.Text;
-                string MadameMonsieur = "M";
+                string typeTel = "M";
                 string prixTTC = getValidFloatFormat(tx_vraiTarif.Text, true);
                 string prixAvTx = getValidFloatFormat(_prixAvTx.ToString(), true);
     
                 // "C" marks a cell number and "M" a home number.
-                if (tel == telCell) {  MadameMonsieur = "C";   }
+                if (tel == telCell) {  typeTel = "C";   }
                 
                 // Needs at least 10 digits. "0123456789" becomes "012.345.6789".
                 tel = tel.Substring(0, 3) + "." + tel.Substring(3, 3) + "." + tel.Substring(6, 4); 
@@ -444,11 +444,11 @@ namespace System.Windows.Forms.Calendar
                 // Six lines of calendar text: hours, phone, price with pre-tax amount, animal and
                 // client with care code, race with codes, then notes.
                 itemText = heurePeriode + "-" + heurePeriodeFin + Environment.NewLine + 
-                           MadameMonsieur + tel + Environment.NewLine + 
+                           typeTel + tel + Environment.NewLine + 
                            prixTTC + "$  (" + prixAvTx + ")" + Environment.NewLine + 
                            nomAnimal + " " + nomClientText + " [" + codeSoins + "]" + Environment.NewLine + 
                            raceClientText + " " + (_list_codeDifficulteAnimal[selectedIndex] + " " + _list_codeDegriffeAnimal[selectedIndex]).Trim() + Environment.NewLine + 
-                           _list_noteAnimal[selectedIndex] + tailleAnimal;
+                           _list_noteAnimal[selectedIndex] + noteRDVText;
                 this.Close();
             }
         }
@@ -744,8 +744,8 @@ namespace System.Windows.Forms.Calendar
 
 
             Int64 output;
-            bool tel2valid = Int64.TryParse(tel, out output);
-            if (!tel2valid){ telInvalid = true; }
+            bool telIsNumber = Int64.TryParse(tel, out output);
+            if (!telIsNumber){ telInvalid = true; }
 
             int idClient = -1;
             if (!telInvalid)
@@ -1014,8 +1014,8 @@ namespace System.Windows.Forms.Calendar
                {
                    tx_idClient.Text = dt.Rows[0].ItemArray[0].ToString();
                    //recharge les données du client dans les zones !
-                   string tempInt = tx_telMaison.Text;
-                    if(tempInt==tx_tel.Text || tempInt.Trim()==""){  tx_tel.Text = tx_cell.Text;  }else{  tx_tel.Text = tx_telMaison.Text;    }
+                   string telMaison = tx_telMaison.Text;
+                    if(telMaison==tx_tel.Text || telMaison.Trim()==""){  tx_tel.Text = tx_cell.Text;  }else{  tx_tel.Text = tx_telMaison.Text;    }
                     // Reloads the fields and the invalid label through the normal phone lookup.
                     int tempInt2 = fillClientByTel(tx_tel.Text);
                        if(tempInt2==-1){ lbl_invalide.Visible=true; }else{ lbl_invalide.Visible=false; }
@@ -1167,19 +1167,19 @@ namespace System.Windows.Forms.Calendar
 
         private string floatToTime(string fl)
         {
-            string fl10 = fl;
-            string[] fl10Array = fl10.Split(',');
+            string timeStr = fl;
+            string[] timeParts = timeStr.Split(',');
             // Splits on a comma, so this assumes the current culture writes decimals with a comma.
             // "1,75" gives parts ["1","75"] and mnt = 1.75 - 1 = 0.75, which prints as "1h45". A
             // whole value such as "2" gives "2h00".
-            float mnt = ( float.Parse(fl) - float.Parse(fl10Array[0]));
-            if(fl10Array.Length <= 2){
-                fl10 = fl10Array[0] + "h" + (mnt * 60).ToString("00");
+            float mnt = ( float.Parse(fl) - float.Parse(timeParts[0]));
+            if(timeParts.Length <= 2){
+                timeStr = timeParts[0] + "h" + (mnt * 60).ToString("00");
             }else{
-                fl10 = fl10 + "h";
+                timeStr = timeStr + "h";
             }
             
-            return fl10;
+            return timeStr;
         }
 
          private void fillToiletteur(string idToiletteur)
@@ -1214,7 +1214,7 @@ namespace System.Windows.Forms.Calendar
             // The last item is always "Nouvel animal", added after the real animals in
             // fillListAnimal. Choosing it opens the new animal panel instead of loading cares.
             if(selectedIndex != list_animal.Items.Count - 1){
-            string idRace = _list_especeAnimal[list_animal.SelectedIndex].ToString(); fillListSoins(idRace);
+            string idEspece = _list_especeAnimal[list_animal.SelectedIndex].ToString(); fillListSoins(idEspece);
           
             cb_proprioPresent.Visible = true;
             string tailleAnimal = _list_codeTailleAnimal[list_animal.SelectedIndex].ToString();
@@ -1435,7 +1435,7 @@ namespace System.Windows.Forms.Calendar
         /// </summary>
         private bool saveAnimalClick()
         {
-               bool retourSaveClient = true;
+               bool retourSaveAnimal = true;
                 string messageerr = "";
   
 
@@ -1470,18 +1470,18 @@ namespace System.Windows.Forms.Calendar
 
                     pnl_soins.Visible = true;
                     pnl_animal.Visible = false;
-                    retourSaveClient = true; 
+                    retourSaveAnimal = true; 
 
         }else
         {
                     
 
-                    retourSaveClient = false; 
+                    retourSaveAnimal = false; 
                     messageerr = "CHAMPS INVALIDES"+Environment.NewLine+Environment.NewLine  +messageerr;
                     MessageBox.Show(messageerr);
                 }
             
-            return retourSaveClient;
+            return retourSaveAnimal;
         }
 
         /// <summary>
