@@ -243,7 +243,6 @@ namespace System.Windows.Forms.Calendar
         /// </summary>
         public string getValidFloatFormat(string strfloat, bool isMoneyFormat=false)
         {
-            string strReturn = "0.00";
             float floatReturn = 0;
             floatReturn = getFloatFromStr(strfloat);
 
@@ -385,8 +384,6 @@ namespace System.Windows.Forms.Calendar
                 cmd.CommandTimeout = 120;
                 cmd.ExecuteNonQuery();
 
-                DataTable dt = new DataTable();
-
 
                 //calcul des données pour le contrôle.
                 DialogResult = System.Windows.Forms.DialogResult.OK; 
@@ -394,14 +391,14 @@ namespace System.Windows.Forms.Calendar
                 // These public values are read by the caller once the dialog returns OK.
                 itemDtDeb = dt_debut.Value ;
                 itemDtFin = dt_fin.Value;
-                if (itemIdItem == 0) { itemIdItem = long.Parse(cmd.LastInsertedId.ToString()); }
+                if (itemIdItem == 0) { itemIdItem = cmd.LastInsertedId; }
                 connection.Close();
                 itemTypeCase  = typeCase  ; 
                 itemIdStatut  = idStatut; 
                 
                 string heurePeriode  = itemDtDeb.ToString("HH:mm")    ;
                 string heurePeriodeFin = itemDtFin.ToString("HH:mm")    ;
-                string nomClientText = tx_nom.Text.ToString();
+                string nomClientText = tx_nom.Text;
                 
                 if (cb_proprioPresent.Checked)
                 {
@@ -410,8 +407,8 @@ namespace System.Windows.Forms.Calendar
 
                 // The animal name is the item text up to " (", which matches how fillListAnimal
                 // builds each item.
-                string nomAnimal     = list_animal.Text.ToString().Substring(0, list_animal.Text.ToString().IndexOf(" ("));
-                string codeSoins     = _list_codeSoins[list_soins.SelectedIndex].ToString();
+                string nomAnimal     = list_animal.Text.Substring(0, list_animal.Text.IndexOf(" ("));
+                string codeSoins     = _list_codeSoins[list_soins.SelectedIndex];
                 string especeAnimal     = _list_especeAnimal[list_animal.SelectedIndex].ToString();
                 string noteRDVText  = noteRDV;
                 if (noteRDVText.Trim() != "")
@@ -631,8 +628,7 @@ namespace System.Windows.Forms.Calendar
                         // this client.
                         if (_list_idAnimal[i] == _smartSearchIdAnimal)
                         {
-                            int index = i;
-                            list_animal.SelectedIndex = index;
+                            list_animal.SelectedIndex = i;
                         }
                     }
 
@@ -1217,8 +1213,8 @@ namespace System.Windows.Forms.Calendar
             string idEspece = _list_especeAnimal[list_animal.SelectedIndex].ToString(); fillListSoins(idEspece);
           
             cb_proprioPresent.Visible = true;
-            string tailleAnimal = _list_codeTailleAnimal[list_animal.SelectedIndex].ToString();
-            string tailleAnimalDesc = _list_descTailleAnimal[list_animal.SelectedIndex].ToString();
+            string tailleAnimal = _list_codeTailleAnimal[list_animal.SelectedIndex];
+            string tailleAnimalDesc = _list_descTailleAnimal[list_animal.SelectedIndex];
             pnl_soins.Visible = true;
             pnl_animal.Visible = false;
 
@@ -1707,7 +1703,7 @@ namespace System.Windows.Forms.Calendar
             // 105 minutes after the start.
             float dureeF = getFloatFromStr(tx_dureeTotal.Text);
             lbl_duree.Text = "(" + floatToTime((dureeF/60).ToString()) + ")";
-            dt_fin.Value = dt_debut.Value.AddMinutes(Convert.ToDouble(dureeF));
+            dt_fin.Value = dt_debut.Value.AddMinutes(dureeF);
         }
     }
 
