@@ -333,7 +333,7 @@ namespace System.Windows.Forms.Calendar
                     cmd.Parameters.AddWithValue("@idSoins", _list_idSoins[list_soins.SelectedIndex]);
                     cmd.Parameters.AddWithValue("@dateCreation", dtManual);
                     cmd.Parameters.AddWithValue("@creePar", "win");
-                    cmd.Parameters.AddWithValue("@idStatut", 1); //Rdv non confirmé
+                    cmd.Parameters.AddWithValue("@idStatut", idStatut); //Rdv non confirmé
                     cmd.Parameters.AddWithValue("@dateChangementStatut", dtManual);
                     cmd.Parameters.AddWithValue("@confirmationAjout", 0); 
                     cmd.Parameters.AddWithValue("@confirmationRappel", 0);
@@ -423,7 +423,7 @@ namespace System.Windows.Forms.Calendar
                     raceClientText = _list_raceAnimal[list_animal.SelectedIndex];
                 }
                 
-                itemColor  =  getColorByStatut(1);
+                itemColor  =  getColorByStatut(idStatut);
                 // The first ten characters of cell then home, so the cell number is used whenever
                 // one exists.
                 string tel = (tx_cell.Text + tx_telMaison.Text).Substring(0,10);
@@ -692,7 +692,7 @@ namespace System.Windows.Forms.Calendar
             {
                 // Allows top-row digits without Shift and keypad digits. Backspace also passes,
                 // and every other key is swallowed. Enter re-runs the client lookup instead.
-                if (!(((e.KeyValue >= 48 && e.KeyValue <= 57)) && (e.Modifiers != Keys.Shift) || (e.KeyValue >= 96 && e.KeyValue <= 105)))
+                if (!(((e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9)) && (e.Modifiers != Keys.Shift) || (e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9)))
                 {
                     if (e.KeyCode == Keys.Back)
                     {
@@ -1602,7 +1602,7 @@ namespace System.Windows.Forms.Calendar
 
                 if (e.KeyCode != Keys.Return)
             {
-                if (!(((e.KeyValue >= 48 && e.KeyValue <= 57)) && (e.Modifiers != Keys.Shift) || (e.KeyValue >= 96 && e.KeyValue <= 105)))
+                if (!(((e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9)) && (e.Modifiers != Keys.Shift) || (e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9)))
                 {
                     if (e.KeyCode == Keys.Back)
                     {
@@ -1680,7 +1680,7 @@ namespace System.Windows.Forms.Calendar
                 
             }else{
 
-            if (!(((e.KeyValue >= 48 && e.KeyValue <= 57)) && (e.Modifiers != Keys.Shift) || (e.KeyValue >= 96 && e.KeyValue <= 105)||(e.KeyCode == Keys.Decimal) || (e.KeyCode == Keys.OemPeriod)))
+            if (!(((e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9)) && (e.Modifiers != Keys.Shift) || (e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9)||(e.KeyCode == Keys.Decimal) || (e.KeyCode == Keys.OemPeriod)))
                {
                     if (e.KeyCode == Keys.Back)
                     {
